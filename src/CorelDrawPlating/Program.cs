@@ -25,6 +25,35 @@ namespace CorelDrawPlating
             string json_text = File.ReadAllText("plate.json");
             // plate.json is read from the current working directory, and the same directory
             // receives the temporary QR images later.
+            Dictionary<string, Package> packages = readPackages(json_text);
+
+            //开始排版
+            Process[] processes= Process.GetProcesses();
+            // Every running process whose name contains CorelDRW is killed, and any unsaved work
+            // in it is lost. The wait makes sure the old instance is gone before a new COM
+            // instance is created.
+            foreach (Process process in processes)
+            {
+                if (process.ProcessName.Contains("CorelDRW"))
+                {
+                    Console.WriteLine("正在结束CorelDraw进程...");
+                    process.Kill();
+                    process.WaitForExit();           //添加等待进程结束代码
+                }
+            }
+
+            // Starts CorelDRAW through COM by class id. It is made visible so the automation can
+            // be watched.
+            Corel.Interop.CorelDRAW.Application cdr = (Corel.Interop.CorelDRAW.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F3150002-2C6D-4630-B100-8F6EE502AF96")));
+            cdr.Visible = true;
+            outputPackages(cdr, packages);
+        }
+
+        /// <summary>
+        /// Reads the plate.json text into press sheets, each holding the items whose pages name it.
+        /// </summary>
+        internal static Dictionary<string, Package> readPackages(string json_text)
+        {
             JsonData jd_root = JsonMapper.ToObject(json_text);
 
             //初始化单元容器
@@ -186,28 +215,14 @@ namespace CorelDrawPlating
                     packages[package_id]._items.Add(item);
                 }
             }
+            return packages;
+        }
 
-
-
-            //开始排版
-            Process[] processes= Process.GetProcesses();
-            // Every running process whose name contains CorelDRW is killed, and any unsaved work
-            // in it is lost. The wait makes sure the old instance is gone before a new COM
-            // instance is created.
-            foreach (Process process in processes)
-            {
-                if (process.ProcessName.Contains("CorelDRW"))
-                {
-                    Console.WriteLine("正在结束CorelDraw进程...");
-                    process.Kill();
-                    process.WaitForExit();           //添加等待进程结束代码
-                }
-            }
-
-            // Starts CorelDRAW through COM by class id. It is made visible so the automation can
-            // be watched.
-            Corel.Interop.CorelDRAW.Application cdr = (Corel.Interop.CorelDRAW.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F3150002-2C6D-4630-B100-8F6EE502AF96")));
-            cdr.Visible = true;
+        /// <summary>
+        /// Writes the press sheet, proof mask and work order of every package, then quits the host.
+        /// </summary>
+        internal static void outputPackages(Corel.Interop.CorelDRAW.Application cdr, Dictionary<string, Package> packages)
+        {
             Console.WriteLine(String.Format("总共有{0}个大版。", packages.Count));
             foreach (Package package in packages.Values)
             {
@@ -217,7 +232,7 @@ namespace CorelDrawPlating
 
                 // The same create options and CMYK colour context are used for all three documents
                 // of this package.
-                StructCreateOptions opts = (StructCreateOptions)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("FCFD0080-7C8C-4859-BDB7-06F555C4AAF0")));
+                StructCreateOptions opts = cdr.CreateStructCreateOptions();
                 opts.ColorContext = cdr.CreateColorContext2("ISO Coated v2 (ECI)", clrRenderingIntent.clrRenderRelative, clrColorModel.clrColorModelCMYK);
 
                 // One package builds three documents: the press sheet, the labelled proof mask,
@@ -442,7 +457,7 @@ namespace CorelDrawPlating
                             Shape viceArt = package_mask_layer.CreateParagraphTextWide(0, -70, 100 * txt_ratio_width, -100, context, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 12.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrMixedAlignment);
 
-                            ShapeRange shapes = new ShapeRange();
+                            ShapeRange shapes = cdr.CreateShapeRange();
                             shapes.Add(block);
                             shapes.Add(txt_art);
                             shapes.Add(txt_art2);
