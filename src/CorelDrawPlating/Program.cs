@@ -476,6 +476,9 @@ namespace CorelDrawPlating
                                 // directory and overwritten for every label. The import relies on
                                 // it being written first.
                                 qrCodeImage.Save(localPath + "\\tmpQRCode.jpg");
+                                qrCodeImage.Dispose();
+                                qrCode.Dispose();
+                                qrGenerator.Dispose();
 
                                 package_mask_layer.Import(localPath + "\\tmpQRCode.jpg");
                                 // The newly imported image is taken to be the active shape.
@@ -591,6 +594,9 @@ namespace CorelDrawPlating
                 String localPath = System.Environment.CurrentDirectory;
                 // This reuses the same temporary file as the mask labels, overwriting it.
                 qrCodeImage.Save(localPath + "\\tmpQRCode.jpg");
+                qrCodeImage.Dispose();
+                qrCode.Dispose();
+                qrGenerator.Dispose();
 
                 work_layer.Import(localPath + "\\tmpQRCode.jpg");
                 Shape qrcode_shape = package_work_doc.ActiveShape;
@@ -655,7 +661,7 @@ namespace CorelDrawPlating
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
             Shape work_table_header_2 = work_layer.CreateParagraphText(177.8, 297 - yCompany, 204.3, 297 - yCompany - 9.2,
-               "加工要求", cdrTextLanguage.cdrLanguageNone,
+               "出货方式", cdrTextLanguage.cdrLanguageNone,
                cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
             // Header cell frames are 10 high while the header text boxes are 9.2 high.
@@ -758,7 +764,7 @@ namespace CorelDrawPlating
             package_doc.PDFSettings.PageRange = string.Format("{0}-{1}", 1, package_doc.Pages.Count);
             package_doc.PDFSettings.PublishRange = pdfExportRange.pdfPageRange;
             string output_path = Path.GetDirectoryName(package._output_file_name);
-            if (!Directory.Exists(output_path))
+            if (output_path != "" && !Directory.Exists(output_path))
                 Directory.CreateDirectory(output_path);
 
             package_doc.PublishToPDF(package._output_file_name);
@@ -772,7 +778,7 @@ namespace CorelDrawPlating
             // The mask and work order PDFs are written next to the main output, named with a
             // prefix plus the main file's base name.
             string output_path2_full = "蒙版_" + Path.GetFileNameWithoutExtension(package._output_file_name) + ".pdf";
-            package_mask_doc.PublishToPDF(output_path2 + '\\' + output_path2_full);
+            package_mask_doc.PublishToPDF(Path.Combine(output_path2, output_path2_full));
             package_mask_doc.Close();
 
             //施工单
@@ -780,7 +786,7 @@ namespace CorelDrawPlating
             package_work_doc.PDFSettings.PageRange = string.Format("{0}-{1}", 1, package_work_doc.Pages.Count);
             package_work_doc.PDFSettings.PublishRange = pdfExportRange.pdfPageRange;
             string output_path3_full = "工单_" + Path.GetFileNameWithoutExtension(package._output_file_name) + ".pdf";
-            package_work_doc.PublishToPDF(output_path2 + '\\' + output_path3_full);
+            package_work_doc.PublishToPDF(Path.Combine(output_path2, output_path3_full));
             package_work_doc.Close();
         }
             //关闭软件

@@ -97,5 +97,14 @@ namespace CorelDrawPlating.Tests
             Assert.StartsWith("2 210 x 297\n  text 13.2 270.6 20.3 260.6 rotation 0 \"19\"", p2[2]);
             Assert.Contains("\n  text 13.2 255.6 200 244.3 rotation 0 \"印单人：", p2[2]);
         }
+
+        [Fact]
+        public void a_bare_output_file_name_puts_the_three_files_in_the_working_folder()
+        {
+            Program.outputPackages(StubApplication.start(), Program.readPackages(json(1).Replace(dir + "/out/", "")));
+
+            foreach (string file in new[] { "P2.pdf", "蒙版_P2.pdf", "工单_P2.pdf" })
+                Assert.StartsWith("author 俊浦印务", File.ReadAllText(Path.Combine(dir, file)));
+        }
     }
 }
