@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using LitJson;
 using QRCoder;
 
@@ -299,9 +298,9 @@ namespace CorelDrawPlating
                         {
                             Shape guide_line = null;
                             if (!item_rotate)
-                                guide_line = page.Layers[(object)2].CreateRectangle(0, item_height, item_width, 0, 0);
+                                guide_line = page.Layers[2].CreateRectangle(0, item_height, item_width, 0, 0);
                             else
-                                guide_line = page.Layers[(object)2].CreateRectangle(0, item_width, item_height, 0, 0);
+                                guide_line = page.Layers[2].CreateRectangle(0, item_width, item_height, 0, 0);
                             guide_line.Outline.Width = 0;
                             page_explore[pageId - 1] = true;
                         }
@@ -322,15 +321,15 @@ namespace CorelDrawPlating
                         if (package._duplex && i % 2 == 1)
                         {
                             //反面区
-                            package_layer = package_doc.Pages[2].Layers[(object)2];
-                            package_mask_layer = package_mask_doc.Pages[2].Layers[(object)2];
+                            package_layer = package_doc.Pages[2].Layers[2];
+                            package_mask_layer = package_mask_doc.Pages[2].Layers[2];
 
                         }
                         else
                         {
                             //正面区
-                            package_layer = package_doc.Pages[1].Layers[(object)2];
-                            package_mask_layer = package_mask_doc.Pages[1].Layers[(object)2];
+                            package_layer = package_doc.Pages[1].Layers[2];
+                            package_mask_layer = package_mask_doc.Pages[1].Layers[2];
 
 
                         }
@@ -524,7 +523,7 @@ namespace CorelDrawPlating
 
 
             //施工单
-            Layer work_layer= package_work_doc.Pages[1].Layers[(object)2];
+            Layer work_layer= package_work_doc.Pages[1].Layers[2];
             work_layer.Activate();
             //日期信息识别
 
@@ -740,7 +739,7 @@ namespace CorelDrawPlating
                 if (yCompany + 5 >= 297 - 30)
                 {
                     package_work_doc.AddPagesEx(1, 210, 297);
-                    work_layer = package_work_doc.Pages[package_work_doc.Pages.Count].Layers[(object)2];
+                    work_layer = package_work_doc.Pages[package_work_doc.Pages.Count].Layers[2];
                     work_layer.Activate();
                     yCompany = 16.4;
                 }
@@ -814,9 +813,9 @@ namespace CorelDrawPlating
             }
 
             // Layer index 2 is the same layer the items were pasted onto.
-            Layer package_layer = package_doc.Pages[1].Layers[(object)2];
+            Layer package_layer = package_doc.Pages[1].Layers[2];
 
-            package_doc.Pages[1].Layers[(object)2].Activate();
+            package_doc.Pages[1].Layers[2].Activate();
 
             Shape ya = package_layer.CreateRectangle(package._ax, package._ay / 2 + 10, package._ax + 20, package._ay / 2 - 10);
             ya.Outline.Width = 0;
@@ -857,8 +856,8 @@ namespace CorelDrawPlating
             if (package._duplex)
             {
                 //反面
-                package_layer = package_doc.Pages[2].Layers[(object)2];
-                package_doc.Pages[2].Layers[(object)2].Activate();
+                package_layer = package_doc.Pages[2].Layers[2];
+                package_doc.Pages[2].Layers[2].Activate();
 
                 gripper_txt = package_layer.CreateParagraphText(package._ax + 80, package._ay / 2 + 5, package._width, 5, package._gripper[1], cdrTextLanguage.cdrLanguageNone,
                     cdrTextCharSet.cdrCharSetMixed, yaokou_ziti, 42.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrMixedAlignment);
