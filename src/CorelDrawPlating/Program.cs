@@ -610,20 +610,20 @@ namespace CorelDrawPlating
                 "大版名称:" + package._plate_name, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
-            Shape work_body_package_info1 = work_layer.CreateParagraphText(13.2, 262.8, 162.2, 251.500000000000,
+            Shape work_body_package_info1 = work_layer.CreateParagraphText(13.2, 262.8, 162.2, 251.5,
                 "印刷：" + package._plate_type + "\t\t\t板材尺寸：" + package._plate_size + "\t\t板材张数：" + package._plate_num, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
 
-            Shape work_body_package_info2 = work_layer.CreateParagraphText(13.2, 251.500000000000, 162.2, 240.200000000000,
+            Shape work_body_package_info2 = work_layer.CreateParagraphText(13.2, 251.5, 162.2, 240.2,
                 "印数：" + package._plating_num + "\t\t机台：" + package._machine, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
-            Shape work_body_package_info3 = work_layer.CreateParagraphText(13.2, 240.200000000000, 162.2, 228.900000000000,
+            Shape work_body_package_info3 = work_layer.CreateParagraphText(13.2, 240.2, 162.2, 228.9,
                 "纸张：" + package._paper_type + "\t\t出货顺序：" + package._total_ship_mode, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
-            Shape work_body_package_info4 = work_layer.CreateParagraphText(13.2, 228.900000000000, 162.2, 217.600000000000,
+            Shape work_body_package_info4 = work_layer.CreateParagraphText(13.2, 228.9, 162.2, 217.6,
                 "说明：" + package._total_cutedhg, cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
