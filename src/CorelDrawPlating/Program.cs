@@ -631,53 +631,53 @@ namespace CorelDrawPlating
 
 
             //产品表格信息识别
-            double yCompany = 90.7;
+            double table_offset_y = 90.7;
 
-            Shape work_table_header = work_layer.CreateParagraphText(13.2, 297 - yCompany, 20.3, 297 - yCompany - 9.2,
+            Shape work_table_header = work_layer.CreateParagraphText(13.2, 297 - table_offset_y, 20.3, 297 - table_offset_y - 9.2,
                  "序号", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-            Shape work_table_header_1_1 = work_layer.CreateParagraphText(20.3, 297 - yCompany, 46.8, 297 - yCompany - 9.2,
+            Shape work_table_header_1_1 = work_layer.CreateParagraphText(20.3, 297 - table_offset_y, 46.8, 297 - table_offset_y - 9.2,
                  "销售单号", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
             // Column x edges: 13.2, 20.3, 46.8, 135.4, 149.5, 156.6, 177.8, 204.3. Header cells
             // and row cells must keep the same sums.
-            Shape work_table_header_1_2 = work_layer.CreateParagraphText(46.8, 297 - yCompany, 46.8 + 88.6, 297 - yCompany - 9.2,
+            Shape work_table_header_1_2 = work_layer.CreateParagraphText(46.8, 297 - table_offset_y, 46.8 + 88.6, 297 - table_offset_y - 9.2,
                  "产品名称", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-            Shape work_table_header_1_3 = work_layer.CreateParagraphText(46.8 + 88.6, 297 - yCompany, 46.8 + 88.6 + 14.1, 297 - yCompany - 9.2,
+            Shape work_table_header_1_3 = work_layer.CreateParagraphText(46.8 + 88.6, 297 - table_offset_y, 46.8 + 88.6 + 14.1, 297 - table_offset_y - 9.2,
                  "数量", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-            Shape work_table_header_1_4 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany - 9.2,
+            Shape work_table_header_1_4 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y - 9.2,
                  "拼数", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-            Shape work_table_header_1_5 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - yCompany - 9.2,
+            Shape work_table_header_1_5 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - table_offset_y - 9.2,
                  "加工要求", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-            Shape work_table_header_2 = work_layer.CreateParagraphText(177.8, 297 - yCompany, 204.3, 297 - yCompany - 9.2,
+            Shape work_table_header_2 = work_layer.CreateParagraphText(177.8, 297 - table_offset_y, 204.3, 297 - table_offset_y - 9.2,
                "出货方式", cdrTextLanguage.cdrLanguageNone,
                cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
             // Header cell frames are 10 high while the header text boxes are 9.2 high.
-            Shape work_table_rect_header = work_layer.CreateRectangle(13.2, 297 - yCompany, 20.3, 297 - yCompany - 10);
+            Shape work_table_rect_header = work_layer.CreateRectangle(13.2, 297 - table_offset_y, 20.3, 297 - table_offset_y - 10);
             work_table_rect_header.Outline.Width = 0.3;
 
-            Shape work_table_rect_header_1_1 = work_layer.CreateRectangle(20.3, 297 - yCompany, 46.8, 297 - yCompany - 10);
+            Shape work_table_rect_header_1_1 = work_layer.CreateRectangle(20.3, 297 - table_offset_y, 46.8, 297 - table_offset_y - 10);
             work_table_rect_header_1_1.Outline.Width = 0.3;
-            Shape work_table_rect_header_1_2 = work_layer.CreateRectangle(46.8, 297 - yCompany, 46.8 + 88.6, 297 - yCompany - 10);
+            Shape work_table_rect_header_1_2 = work_layer.CreateRectangle(46.8, 297 - table_offset_y, 46.8 + 88.6, 297 - table_offset_y - 10);
             work_table_rect_header_1_2.Outline.Width = 0.3;
-            Shape work_table_rect_header_1_3 = work_layer.CreateRectangle(46.8 + 88.6, 297 - yCompany, 46.8 + 88.6 + 14.1, 297 - yCompany - 10);
+            Shape work_table_rect_header_1_3 = work_layer.CreateRectangle(46.8 + 88.6, 297 - table_offset_y, 46.8 + 88.6 + 14.1, 297 - table_offset_y - 10);
             work_table_rect_header_1_3.Outline.Width = 0.3;
-            Shape work_table_rect_header_1_4 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany - 10);
+            Shape work_table_rect_header_1_4 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y - 10);
             work_table_rect_header_1_4.Outline.Width = 0.3;
-            Shape work_table_rect_header_1_5 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - yCompany - 10);
+            Shape work_table_rect_header_1_5 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - table_offset_y - 10);
             work_table_rect_header_1_5.Outline.Width = 0.3;
-            Shape work_table_rect_header_2 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5, 297 - yCompany - 10);
+            Shape work_table_rect_header_2 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5, 297 - table_offset_y - 10);
             work_table_rect_header_2.Outline.Width = 0.3;
             int item_len = 0;
 
@@ -690,71 +690,71 @@ namespace CorelDrawPlating
                 {
                     continue;
                 }
-                yCompany += 10;
+                table_offset_y += 10;
                 item_len++;
-                Shape work_len = work_layer.CreateParagraphText(13.2, 297 - yCompany, 13.2 + 7.1, 297 - yCompany - 10.0,
+                Shape work_len = work_layer.CreateParagraphText(13.2, 297 - table_offset_y, 13.2 + 7.1, 297 - table_offset_y - 10.0,
                     item_len.ToString(), cdrTextLanguage.cdrLanguageNone,
                     cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
-                Shape work_table_rect_padding = work_layer.CreateRectangle(13.2, 297 - yCompany, 20.3, 297 - yCompany - 10);
+                Shape work_table_rect_padding = work_layer.CreateRectangle(13.2, 297 - table_offset_y, 20.3, 297 - table_offset_y - 10);
                 work_table_rect_padding.Outline.Width = 0.3;
 
-                Shape work_table_1_1 = work_layer.CreateParagraphText(20.3, 297 - yCompany, 46.8,  297 - yCompany - 10,
+                Shape work_table_1_1 = work_layer.CreateParagraphText(20.3, 297 - table_offset_y, 46.8,  297 - table_offset_y - 10,
                    item._p5_order_num, cdrTextLanguage.cdrLanguageNone,
                    cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_1_1 = work_layer.CreateRectangle(20.3, 297 - yCompany, 46.8, 297 - yCompany - 10);
+                Shape work_table_rect_1_1 = work_layer.CreateRectangle(20.3, 297 - table_offset_y, 46.8, 297 - table_offset_y - 10);
                 work_table_rect_1_1.Outline.Width = 0.3;
-                Shape work_table_1_2 = work_layer.CreateParagraphText(46.8, 297 - yCompany, 46.8 + 88.6,  297 - yCompany - 10,
+                Shape work_table_1_2 = work_layer.CreateParagraphText(46.8, 297 - table_offset_y, 46.8 + 88.6,  297 - table_offset_y - 10,
                   item._file_name.Split('.')[0], cdrTextLanguage.cdrLanguageNone,
                   cdrTextCharSet.cdrCharSetMixed, "宋体", 9.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_1_2 = work_layer.CreateRectangle(46.8, 297 - yCompany, 46.8 + 88.6, 297 - yCompany - 10);
+                Shape work_table_rect_1_2 = work_layer.CreateRectangle(46.8, 297 - table_offset_y, 46.8 + 88.6, 297 - table_offset_y - 10);
                 work_table_rect_1_2.Outline.Width = 0.3;
-                Shape work_table_1_3 = work_layer.CreateParagraphText(46.8 + 88.6, 297 - yCompany, 46.8 + 88.6 + 14.1,  297 - yCompany - 10,
+                Shape work_table_1_3 = work_layer.CreateParagraphText(46.8 + 88.6, 297 - table_offset_y, 46.8 + 88.6 + 14.1,  297 - table_offset_y - 10,
                   item._p7_amount, cdrTextLanguage.cdrLanguageNone,
                   cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_1_3 = work_layer.CreateRectangle(46.8 + 88.6, 297 - yCompany, 46.8 + 88.6 + 14.1, 297 - yCompany - 10);
+                Shape work_table_rect_1_3 = work_layer.CreateRectangle(46.8 + 88.6, 297 - table_offset_y, 46.8 + 88.6 + 14.1, 297 - table_offset_y - 10);
                 work_table_rect_1_3.Outline.Width = 0.3;
-                Shape work_table_1_4 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1,  297 - yCompany - 10,
+                Shape work_table_1_4 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1,  297 - table_offset_y - 10,
                   item._p6_kuanshu, cdrTextLanguage.cdrLanguageNone,
                   cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_1_4 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany - 10);
+                Shape work_table_rect_1_4 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y - 10);
                 work_table_rect_1_4.Outline.Width = 0.3;
-                Shape work_table_1_5 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2,  297 - yCompany - 10,
+                Shape work_table_1_5 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2,  297 - table_offset_y - 10,
                   item._pc5_cutedhg, cdrTextLanguage.cdrLanguageNone,
                   cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_1_5 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2,  297 - yCompany - 10);
+                Shape work_table_rect_1_5 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2,  297 - table_offset_y - 10);
                 work_table_rect_1_5.Outline.Width = 0.3;
-                Shape work_table_2 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5,  297 - yCompany - 10,
+                Shape work_table_2 = work_layer.CreateParagraphText(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5,  297 - table_offset_y - 10,
                   item._pc6_ship_mode, cdrTextLanguage.cdrLanguageNone,
                   cdrTextCharSet.cdrCharSetMixed, "宋体", 10.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrCenterAlignment);
 
-                Shape work_table_rect_2 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - yCompany, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5,  297 - yCompany - 10);
+                Shape work_table_rect_2 = work_layer.CreateRectangle(46.8 + 88.6 + 14.1 + 7.1 + 21.2, 297 - table_offset_y, 46.8 + 88.6 + 14.1 + 7.1 + 21.2 + 26.5,  297 - table_offset_y - 10);
                 work_table_rect_2.Outline.Width = 0.3;
 
                 //第一页结束,文件格式为PDF，超过当前页，创建新的页
-                if (yCompany + 5 >= 297 - 30)
+                if (table_offset_y + 5 >= 297 - 30)
                 {
                     package_work_doc.AddPagesEx(1, 210, 297);
                     work_layer = package_work_doc.Pages[package_work_doc.Pages.Count].Layers[2];
                     work_layer.Activate();
-                    yCompany = 16.4;
+                    table_offset_y = 16.4;
                 }
             }
 
             // The footer starts 15 below the last row, on whichever page that row ended up.
-            yCompany += 15;
+            table_offset_y += 15;
 
 
 
-            Shape work_footer = work_layer.CreateParagraphText(13.2, 297 - yCompany, 200, 297 - yCompany-11.3,
+            Shape work_footer = work_layer.CreateParagraphText(13.2, 297 - table_offset_y, 200, 297 - table_offset_y-11.3,
                 "印单人：             生产主管：             制版人：          白料裁切：", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
 
-            Shape work_footer_2 = work_layer.CreateParagraphText(13.2, 297 - yCompany - 11.3, 200, 297 - yCompany - 11.3*2,
+            Shape work_footer_2 = work_layer.CreateParagraphText(13.2, 297 - table_offset_y - 11.3, 200, 297 - table_offset_y - 11.3*2,
                 "印数机长：            成品裁切：            打包：              理货：", cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed, "宋体", 14.0f, cdrTriState.cdrUndefined, cdrTriState.cdrUndefined, cdrFontLine.cdrMixedFontLine, cdrAlignment.cdrLeftAlignment);
             //确认输出文档
