@@ -491,15 +491,15 @@ namespace CorelDrawPlating
                                 shapes.Add(qrcode_shape);
                             }
 
-                            Shape l = shapes.Group();
-                            // ConvertToBitmap returns a new shape, so l is reassigned. The label
+                            Shape label = shapes.Group();
+                            // ConvertToBitmap returns a new shape, so label is reassigned. The label
                             // becomes one 200 dpi bitmap.
-                            l = l.ConvertToBitmap(24, false, true, true, 200, cdrAntiAliasingType.cdrNormalAntiAliasing, true,false, false, 95);
+                            label = label.ConvertToBitmap(24, false, true, true, 200, cdrAntiAliasingType.cdrNormalAntiAliasing, true,false, false, 95);
                             // The bitmap is moved to the inset top-left first, then stretched to
                             // the inset box: (mask_posxx - mask_posx) wide and (mask_posy -
                             // mask_posyy) high.
-                            l.SetPosition(mask_posx, mask_posy);
-                            l.SetSize(mask_posxx - mask_posx, mask_posy - mask_posyy);
+                            label.SetPosition(mask_posx, mask_posy);
+                            label.SetSize(mask_posxx - mask_posx, mask_posy - mask_posyy);
 
                         }
 
