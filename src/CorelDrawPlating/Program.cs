@@ -103,8 +103,8 @@ namespace CorelDrawPlating
 
                 for (int i = 0; i < page_count; i++)
                 {
-                    // Pages of one item may go to different packages. Main later places only the
-                    // pages whose id matches the package being built.
+                    // Pages of one item may go to different packages. outputPackages later places only
+                    // the pages whose id matches the package being built.
                     string item_package_id = item_value["package_id"][i].ToString();
 
                     if (item_key != "line" && item_key != "mid_line" && item_key != "outline")
